@@ -1,0 +1,53 @@
+using System.IO;
+using System.Reflection;
+using ApplicationLogger;
+using ContentProviderHost;
+
+namespace ThankYouContentProvider
+{
+    /// <summary>
+    /// This is a static class that contains global variable values that
+    /// do not change during the life of the app.
+    /// </summary>
+    public static class GlobalValues
+    {
+        /// <summary>
+        /// Location the code should look for in the registry to see whether logging is on or off.
+        /// </summary>
+        public static string LoggingRegistryPath
+        {
+            get
+            {
+                // Registry paths are case-insensitive, so the lowercase hive name still matches
+                // HKEY_LOCAL_MACHINE.
+                return @"hkey_local_machine\software\evritra\EvritraWelcome\LoggingMode";
+            }
+        }
+
+        /// <summary>
+        /// The directory that Evritra Welcome will log messages to.
+        /// </summary>
+        public static string LogDir
+        {
+            get
+            {
+                // GetDirectoryName returns no trailing separator, so the leading backslash here
+                // supplies it.
+                return CurrentWorkingDirectory + @"\Logs";
+            }
+        }
+
+        /// <summary>
+        /// Gets the directory path where the currently executing assembly exists.
+        /// </summary>
+        public static string CurrentWorkingDirectory
+        {
+            get
+            {
+                // This is the folder of this assembly's file, not the process working directory,
+                // so logs follow wherever the assembly is loaded from.
+                return Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            }
+        }
+    }
+}
