@@ -18,9 +18,7 @@ namespace ThankYouContentProvider
         {
             get
             {
-                // Registry paths are case-insensitive, so the lowercase hive name still matches
-                // HKEY_LOCAL_MACHINE.
-                return @"hkey_local_machine\software\evritra\EvritraWelcome\LoggingMode";
+                return @"HKEY_LOCAL_MACHINE\software\evritra\EvritraWelcome\LoggingMode";
             }
         }
 
