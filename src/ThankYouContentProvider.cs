@@ -53,9 +53,7 @@ namespace ThankYouContentProvider
 
         public override bool IsContentApplicable()
         {
-            bool status = false;
-            status = base.IsContentApplicable();
-            return status;
+            return base.IsContentApplicable();
         }
 
         /// <summary>
