@@ -39,7 +39,7 @@ namespace ThankYouContentProvider
                 NavigationName = m_resourceManager.GetString(@"IDS_THANKYOU", CultureInfo.CurrentUICulture);
                 if (Content == null)
                 {
-                    ThankYouPage gui = new ThankYouPage();
+                    new ThankYouPage();
                 }
 
             }
