@@ -31,14 +31,14 @@ namespace ThankYouContentProvider
             {
                 // GetDirectoryName returns no trailing separator, so the leading backslash here
                 // supplies it.
-                return CurrentWorkingDirectory + @"\Logs";
+                return AssemblyDirectory + @"\Logs";
             }
         }
 
         /// <summary>
         /// Gets the directory path where the currently executing assembly exists.
         /// </summary>
-        public static string CurrentWorkingDirectory
+        public static string AssemblyDirectory
         {
             get
             {
